@@ -147,6 +147,12 @@ namespace Melvatia.Descrambler.Engine
             // its set twice or add duplicate results.
             foreach (char alphabet in alphabetCounts.Keys)
             {
+                // A digit or a letter outside a-z has no word set; it begins no word.
+                if (alphabet < WordCollection.FirstAlphabetAsciiCode || alphabet >= WordCollection.FirstAlphabetAsciiCode + WordCollection.AlphabetCount)
+                {
+                    continue;
+                }
+
                 //Word correct alphabet set.
                 Collection<string> correctAlphabetSet = this.wordCollection[alphabet - WordCollection.FirstAlphabetAsciiCode];
 
