@@ -256,7 +256,7 @@ namespace Melvatia.Descrambler
             // The list is emptied before searchResults is replaced, so the virtual list never asks
             // for rows of the old list.
             this.matchesListView.VirtualListSize = 0;
-            this.RaiseStatusEvent(Properties.Resources.Searching + "...");
+            this.RaiseStatusEvent(string.Format(CultureInfo.CurrentUICulture, Properties.Resources.Searching, this.currentAlphabets));
             // The search runs on the UI thread, so this repaint shows the wait cursor and status
             // before it blocks.
             this.Refresh();

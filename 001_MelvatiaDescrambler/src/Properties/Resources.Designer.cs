@@ -97,7 +97,7 @@ namespace Melvatia.Descrambler.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Savechangesto the current word list before loading a new one?.
+        ///   Looks up a localized string similar to Save changes to the current word list before loading a new one?.
         /// </summary>
         internal static string SaveChangesToCurrentWordList {
             get {
@@ -124,7 +124,7 @@ namespace Melvatia.Descrambler.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Visit Descrambler forum at http://www.wordplays.com/forum/viewtopic.php?t=300.
+        ///   Looks up a localized string similar to Visit Descrambler forum at http://forum.example.
         /// </summary>
         internal static string VisitForum {
             get {
