@@ -296,6 +296,8 @@ namespace Melvatia.Descrambler
 				{
     				this.descramblerController.WordList.Add(collection);
     			}
+				// A later OK without changes keeps an earlier edit's flag.
+				this.descramblerController.WordList.Dirty |= wordListEditorForm.Dirty;
 			}
 		}
 		

@@ -88,6 +88,7 @@ namespace Melvatia.Descrambler
             for (int i = wordsListView.SelectedIndices.Count - 1; i >= 0; --i)
             {
                 CurrentSubWordList.RemoveAt(wordsListView.SelectedIndices[i]);
+                isDirty = true;
             }
 
             // The selection count still equals the number removed, as the ListView has not yet
@@ -110,6 +111,7 @@ namespace Melvatia.Descrambler
                 {
                     // user deleted an existing word                    
                     labelTaskedDeleted = true;
+                    isDirty = true;
                 }
             }
             else if (!e.Label[0].Equals(showComboBox.SelectedItem.ToString().ToLower(CultureInfo.CurrentUICulture)[0]))
@@ -127,8 +129,8 @@ namespace Melvatia.Descrambler
             {
                 // user input a good renaming on an existing word, or new word
                 CurrentSubWordList[e.Item] = e.Label;
-                // Re-sorting keeps each sublist ordered, and the virtual list re-reads its rows,
-                // so the word appears in its new place.
+                // Re-sorting keeps each sublist ordered; the repaint below shows the word in its
+                // new place.
                 CurrentSubWordList.Sort();
                 isDirty = true;
             }
@@ -155,6 +157,8 @@ namespace Melvatia.Descrambler
             // Always cancel the control's own edit, because in virtual mode the shown text comes
             // only from CurrentSubWordList through RetrieveVirtualItem.
             e.CancelEdit = true;
+            // Mono does not re-read the virtual rows after an edit by itself.
+            wordsListView.Refresh();
         }
 
         private void wordsListView_DoubleClick(object sender, EventArgs e)
