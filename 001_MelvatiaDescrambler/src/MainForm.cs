@@ -432,6 +432,8 @@ namespace Melvatia.Descrambler
 			tabPage.Text = worksheetUserControl.CurrentAlphabets;
 			tabPage.Controls.Add(worksheetUserControl);
 			this.worksheetTabControl.TabPages.Add(tabPage);
+			// The new tab is the one shown, as it is the current worksheet.
+			this.worksheetTabControl.SelectedTab = tabPage;
 			
 			//
 			// Hooking Up Event Handlers
@@ -446,6 +448,9 @@ namespace Melvatia.Descrambler
 		private void closeOtherTabsToolStripMenuItem_Click(
 			object sender, EventArgs e)
 		{
+			// Mono's TabControl throws when the selected last page is removed while a control on
+			// it has the focus, so the focus goes to the TabControl first.
+			this.worksheetTabControl.Focus();
 			this.worksheetTabControl.SuspendLayout();
 			
 			// The current worksheet moves to the front of both the list and the tabs, keeping them
@@ -465,6 +470,8 @@ namespace Melvatia.Descrambler
 				this.worksheetUserControlList[1].RegularExpressionPatternHistory = null;
 				this.worksheetUserControlList.RemoveAt(1);
 			}
+			// Mono leaves a selected page hidden once it has been removed and put back.
+			tabPage.Show();
 			
 			this.worksheetTabControl.ResumeLayout();
 		}
@@ -475,11 +482,15 @@ namespace Melvatia.Descrambler
 	    	if (this.worksheetTabControl.TabCount != 1)
 	    	{
 	    		WorksheetUserControl control = this.currentWorksheetUserControl;
-				this.worksheetTabControl.TabPages.Remove(this.worksheetTabControl.SelectedTab);
+				TabPage tabPage = this.worksheetTabControl.SelectedTab;
+				// A neighbour is selected first: Mono shows no page and raises no SelectedIndexChanged
+				// when the selected page is removed.
+				this.worksheetTabControl.SelectedIndex = this.worksheetTabControl.SelectedIndex == 0 ? 1 : this.worksheetTabControl.SelectedIndex - 1;
+				this.worksheetUserControlList.Remove(control);
+				this.worksheetTabControl.TabPages.Remove(tabPage);
 				// The shared history collections are detached from the closed worksheet.
 				control.AlphabetsHistory = null;
 				control.RegularExpressionPatternHistory = null;
-				this.worksheetUserControlList.Remove(control);
 	    	}
 	    }
 		
