@@ -235,7 +235,12 @@ namespace Melvatia.Descrambler
 			this.currentPrintPageNumber = 0;
 			
 			if (this.printDialog.ShowDialog() == DialogResult.OK)
+			{
+				// Mono's Print Preview leaves its own controller on the document, which prints
+				// nothing to the printer.
+				this.printDocument.PrintController = new StandardPrintController();
 				this.printDocument.Print();
+			}
 		}
 		
 		private void printToolStripMenuItem_Paint(
