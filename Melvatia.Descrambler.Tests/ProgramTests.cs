@@ -28,6 +28,13 @@ namespace Melvatia.Descrambler.Tests
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", SettingsFolder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", SettingsFolder);
+            if (Directory.Exists(SettingsFolder))
+            {
+                Directory.Delete(SettingsFolder, true);
+            }
+
+            // Each test starts as a first run does, with no saved settings.
+            Program.Settings.Reload();
             File.WriteAllText(this.wordListFile, "act\ncat\ntac\ncart\nscat\ndog\n");
             this.mainForm = new MainForm(new[] { this.wordListFile });
             this.mainForm.Show();
@@ -144,7 +151,10 @@ namespace Melvatia.Descrambler.Tests
             Assert.DoesNotContain("a", Program.Settings.AlphabetsHistory.Cast<string>());
 
             this.mainForm.Close();
-            Assert.Equal(Program.Settings.AlphabetsHistory, new Properties.Settings().AlphabetsHistory);
+            Properties.Settings saved = new Properties.Settings();
+            Assert.Equal(Program.Settings.AlphabetsHistory, saved.AlphabetsHistory);
+            Assert.Equal("Word", saved.MatchesSortByColumn);
+            Assert.Equal(10, saved.UnfilteredCacheCount);
         }
 
         [Fact]

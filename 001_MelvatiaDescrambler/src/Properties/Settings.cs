@@ -77,6 +77,20 @@ namespace Melvatia.Descrambler.Properties
         }
 
         /// <summary>
+        /// Saves every setting. Mono writes a setting that still holds its default as an empty
+        /// value, which reads back as a value of its own, so each one is set before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in this.Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+
+            base.Save();
+        }
+
+        /// <summary>
         /// A history with no saved value reads as null; it starts empty instead.
         /// </summary>
         private AutoCompleteStringCollection GetHistory(string name)
