@@ -42,22 +42,16 @@ namespace Melvatia.Descrambler.Tests
 
         public void Dispose()
         {
-            Detach(this.mainForm);
-            this.mainForm.Dispose();
-            File.Delete(this.wordListFile);
-        }
-
-        /// <summary>
-        /// Detaches the form's worksheets from the shared history, as closing a tab does, so that
-        /// the next test's searches do not reach them once the form is gone.
-        /// </summary>
-        private static void Detach(MainForm form)
-        {
-            foreach (WorksheetUserControl sheet in Get<List<WorksheetUserControl>>(form, "worksheetUserControlList"))
+            // The worksheets leave the shared history, as closing a tab does, so that the next
+            // test's searches do not reach them once the form is gone.
+            foreach (WorksheetUserControl sheet in Get<List<WorksheetUserControl>>(this.mainForm, "worksheetUserControlList"))
             {
                 sheet.AlphabetsHistory = null;
                 sheet.RegularExpressionPatternHistory = null;
             }
+
+            this.mainForm.Dispose();
+            File.Delete(this.wordListFile);
         }
 
         private WorksheetUserControl Sheet
@@ -236,29 +230,25 @@ namespace Melvatia.Descrambler.Tests
         {
             string letters = "abcdefghijklmnopqrstuvwxyz";
             File.WriteAllLines(this.wordListFile, letters.SelectMany(x => letters.Select(y => "q" + x + y)));
-            using (MainForm form = new MainForm(new[] { this.wordListFile }))
+            Get<OpenFileDialog>(this.mainForm, "openFileDialog").FileName = this.wordListFile;
+            this.Click("openWordListToolStripMenuItem");
+            this.Search("q??", false, string.Empty);
+
+            PrintDocument document = Get<PrintDocument>(this.mainForm, "printDocument");
+            document.PrintController = new PreviewPrintController();
+            List<bool> morePages = new List<bool>();
+            int linesPerPage = 0;
+            document.PrintPage += (sender, e) =>
             {
-                form.Show();
-                Get<ComboBox>(Get<WorksheetUserControl>(form, "currentWorksheetUserControl"), "alphabetsComboBox").Text = "q??";
-                Get<Button>(Get<WorksheetUserControl>(form, "currentWorksheetUserControl"), "searchButton").PerformClick();
+                linesPerPage = (int)(e.MarginBounds.Height / new Font("Courier New", 10).GetHeight(e.Graphics));
+                morePages.Add(e.HasMorePages);
+                Assert.Equal(morePages.Count, Get<int>(this.mainForm, "currentPrintPageNumber"));
+            };
+            document.Print();
 
-                PrintDocument document = Get<PrintDocument>(form, "printDocument");
-                document.PrintController = new PreviewPrintController();
-                List<bool> morePages = new List<bool>();
-                int linesPerPage = 0;
-                document.PrintPage += (sender, e) =>
-                {
-                    linesPerPage = (int)(e.MarginBounds.Height / new Font("Courier New", 10).GetHeight(e.Graphics));
-                    morePages.Add(e.HasMorePages);
-                    Assert.Equal(morePages.Count, Get<int>(form, "currentPrintPageNumber"));
-                };
-                document.Print();
-
-                int pages = (676 + linesPerPage - 1) / linesPerPage;
-                Assert.True(pages > 1);
-                Assert.Equal(Enumerable.Range(1, pages).Select(page => page < pages), morePages);
-                Detach(form);
-            }
+            int pages = (676 + linesPerPage - 1) / linesPerPage;
+            Assert.True(pages > 1);
+            Assert.Equal(Enumerable.Range(1, pages).Select(page => page < pages), morePages);
         }
 
         [Fact]
