@@ -375,8 +375,9 @@ namespace Melvatia.Descrambler
 				yPos = top + (count *
 					font.GetHeight(e.Graphics));
 
-				// Every other row is shaded. The band spans the 200-unit word column plus the
-				// width of two digits, to cover the length column.
+				// Every other row is shaded. The band spans the word column, 200 hundredths of an
+				// inch wide as all the page's positions are, plus the width of two digits, to cover
+				// the length column.
 				if (count % 2 == 0)
 					e.Graphics.FillRectangle(Brushes.LightGray,
 					                         new Rectangle((int) xPos1, (int) yPos,
@@ -384,15 +385,22 @@ namespace Melvatia.Descrambler
 					                                              Math.Round(e.Graphics.MeasureString("00", font).Width)),
 					                                       (int) (Math.Round(font.GetHeight(e.Graphics)))));
 
+				// On a printer libgdiplus takes DrawString's position in points, not in the page's
+				// hundredths of an inch, but it moves text by the world transform in the page's
+				// units, so each string is drawn at the origin moved to its place.
+				e.Graphics.TranslateTransform(xPos1, yPos);
 				e.Graphics.DrawString(this.currentWorksheetUserControl.SearchResults[count + this.currentPrintPageNumber * linesPerPage],
-					font, Brushes.Black, xPos1,
-					yPos, new StringFormat());
+					font, Brushes.Black, 0,
+					0, new StringFormat());
+				e.Graphics.ResetTransform();
 				
 				// The word length is padded to two characters so one- and two-digit lengths align
 				// in the right column.
+				e.Graphics.TranslateTransform(xPos2, yPos);
 				e.Graphics.DrawString(this.currentWorksheetUserControl.SearchResults[count + this.currentPrintPageNumber * linesPerPage].Length.ToString(CultureInfo.CurrentUICulture).PadLeft(2),
-					font, Brushes.Black, xPos2,
-					yPos, new StringFormat());					
+					font, Brushes.Black, 0,
+					0, new StringFormat());
+				e.Graphics.ResetTransform();
 			}
 
 			// The page counter advances before the check. With 130 results and 60 lines, the
