@@ -125,9 +125,9 @@ namespace Melvatia.Descrambler.Tests
             ListView matches = Get<ListView>(this.Sheet, "matchesListView");
             MethodInfo columnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
             columnClick.Invoke(matches, new object[] { new ColumnClickEventArgs(0) });
-            Assert.Equal(new[] { "tac", "scat", "cat", "act" }, results);
+            Assert.Equal(new[] { "act", "cat", "scat", "tac" }, results);
             columnClick.Invoke(matches, new object[] { new ColumnClickEventArgs(1) });
-            Assert.Equal("scat", results[3]);
+            Assert.Equal("scat", results[0]);
         }
 
         [Fact]
@@ -183,6 +183,16 @@ namespace Melvatia.Descrambler.Tests
         [Fact]
         public void EditorChangesAfterOkLeaveTheListDirtyForSaving()
         {
+            WordCollection wordList = Get<DescramblerController>(this.mainForm, "descramblerController").WordList;
+            this.EditWords(editor =>
+            {
+                Get<ComboBox>(editor, "showComboBox").SelectedItem = "S";
+                MethodInfo afterLabelEdit = typeof(ListView).GetMethod("OnAfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance);
+                afterLabelEdit.Invoke(Get<ListView>(editor, "wordsListView"), new object[] { new LabelEditEventArgs(0, string.Empty) });
+            });
+            Assert.True(wordList.Dirty);
+            wordList.Dirty = false;
+
             this.EditWords(editor =>
             {
                 Get<ComboBox>(editor, "showComboBox").SelectedItem = "C";
@@ -190,11 +200,48 @@ namespace Melvatia.Descrambler.Tests
                 Get<ToolStripButton>(editor, "deleteToolStripButton").PerformClick();
             });
             this.EditWords(editor => { });
-
-            WordCollection wordList = Get<DescramblerController>(this.mainForm, "descramblerController").WordList;
             Assert.True(wordList.Dirty);
-            wordList.Save();
-            Assert.Equal(new[] { "act", "cart", "dog", "scat", "tac" }, File.ReadAllLines(this.wordListFile).Where(word => word.Length > 0));
+
+            // Close saves the list on Yes; a save that fails leaves the list loaded.
+            File.Delete(this.wordListFile);
+            Directory.CreateDirectory(this.wordListFile);
+            Answer(() => this.Click("closeToolStripMenuItem"), "Yes", "OK");
+            Assert.NotNull(Get<DescramblerController>(this.mainForm, "descramblerController"));
+            Directory.Delete(this.wordListFile);
+            Answer(() => this.Click("closeToolStripMenuItem"), "Yes");
+            Assert.Null(Get<DescramblerController>(this.mainForm, "descramblerController"));
+            Assert.Equal(new[] { "act", "cart", "dog", "tac" }, File.ReadAllLines(this.wordListFile).Where(word => word.Length > 0));
+        }
+
+        /// <summary>
+        /// Runs the action, pressing the named button of each message box that it shows, in turn.
+        /// </summary>
+        private static void Answer(Action action, params string[] buttons)
+        {
+            Queue<string> answers = new Queue<string>(buttons);
+            using (Timer timer = new Timer())
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                    {
+                        // A box that is not expected is closed, so that no test waits on it.
+                        Button button = box.Controls.OfType<Button>().FirstOrDefault(candidate => answers.Count > 0 && candidate.Text == answers.Peek());
+                        if (button == null)
+                        {
+                            box.Close();
+                        }
+                        else
+                        {
+                            answers.Dequeue();
+                            button.PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            Assert.Empty(answers);
         }
 
         /// <summary>
@@ -248,6 +295,11 @@ namespace Melvatia.Descrambler.Tests
 
             int pages = (676 + linesPerPage - 1) / linesPerPage;
             Assert.True(pages > 1);
+            Assert.Equal(Enumerable.Range(1, pages).Select(page => page < pages), morePages);
+
+            // Printing again, as the preview window's Print button does, starts at the first page.
+            morePages.Clear();
+            document.Print();
             Assert.Equal(Enumerable.Range(1, pages).Select(page => page < pages), morePages);
         }
 

@@ -165,8 +165,8 @@ namespace Melvatia.Descrambler
 		
 		private void closeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// A modified list prompts to save first. Cancel keeps the list loaded. Yes or No goes
-			// on to unload it.
+			// A modified list prompts to save first. Cancel, or a save that fails, keeps the list
+			// loaded. No, or Yes once saved, goes on to unload it.
 			if (this.descramblerController.WordList.Dirty)
 			{
 				DialogResult result = MessageBox.Show(
@@ -187,6 +187,7 @@ namespace Melvatia.Descrambler
 					try
 					{
 						this.descramblerController.WordList.Save();
+						this.descramblerController.WordList.Dirty = false;
 					}
 					catch (PathTooLongException ex)
 					{
@@ -208,6 +209,9 @@ namespace Melvatia.Descrambler
                 	}
                 
 					this.Cursor = Cursors.Default;
+					
+					if (this.descramblerController.WordList.Dirty)
+						return;
 				}
 			}
 			
@@ -304,12 +308,16 @@ namespace Melvatia.Descrambler
 				// A later OK without changes keeps an earlier edit's flag.
 				this.descramblerController.WordList.Dirty |= wordListEditorForm.Dirty;
 			}
+			wordListEditorForm.Dispose();
 		}
 		
 		private void optionsToolStripMenuItem_Click(
 			object sender, EventArgs e)
 		{
-			new OptionsForm().ShowDialog();
+			using (OptionsForm optionsForm = new OptionsForm())
+			{
+				optionsForm.ShowDialog();
+			}
 		}
 		
 		private void usingDescramblerToolStripMenuItem_Click(
@@ -346,7 +354,16 @@ namespace Melvatia.Descrambler
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			new AboutForm().ShowDialog();
+			using (AboutForm aboutForm = new AboutForm())
+			{
+				aboutForm.ShowDialog();
+			}
+		}
+		
+		private void printDocument_BeginPrint(object sender, PrintEventArgs e)
+		{
+			// Every print job, the preview window's Print button's too, starts at the first page.
+			this.currentPrintPageNumber = 0;
 		}
 		
 		private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
@@ -409,6 +426,8 @@ namespace Melvatia.Descrambler
 			if (++this.currentPrintPageNumber * linesPerPage <
 			    this.currentWorksheetUserControl.SearchResults.Count)
 				e.HasMorePages = true;
+			
+			font.Dispose();
 		}
 		
 		#endregion
@@ -806,6 +825,7 @@ namespace Melvatia.Descrambler
 			// 
 			// printDocument
 			// 
+			this.printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument_BeginPrint);
 			this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
 			// 
 			// printPreviewDialog

@@ -288,6 +288,7 @@ namespace Melvatia.Descrambler
                         new WordComparer(
                             columnHeader.Index == 1,
                             Program.Settings.MatchesSortOrder == SortOrder.Ascending));
+                    this.matchesSortOrder = Program.Settings.MatchesSortOrder;
                     break;
                 }
             }
@@ -343,8 +344,8 @@ namespace Melvatia.Descrambler
 
         private void matchesListView_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            // One toggle is shared by both columns, so the first click sorts descending, and
-            // switching columns also flips direction.
+            // One toggle is shared by both columns and starts from the search's sort, so each click
+            // flips the direction of the last sort, and switching columns also flips direction.
             if (this.matchesSortOrder == SortOrder.None || this.matchesSortOrder == SortOrder.Ascending)
             {
                 this.matchesSortOrder = SortOrder.Descending;
