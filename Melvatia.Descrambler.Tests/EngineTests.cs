@@ -113,6 +113,7 @@ namespace Melvatia.Descrambler.Tests
             DescramblerEngine engine = new DescramblerEngine(new WordCollection(this.plainFile));
 
             Assert.Equal("cat tac", Sorted(engine.Search("tacs", ".a.", false)));
+            Assert.Equal("cat scat", Sorted(engine.Search("tacs", "cat|ta|scat", false)));
         }
 
         [Fact]

@@ -44,8 +44,9 @@ namespace Melvatia.Descrambler.Engine
 
                 this.maxCapacity = value;
 
-                // Lowering the limit trims the collection at once by removing items from the end.
-                while (this.Count > value)
+                // Lowering the limit trims the collection at once by removing items from the end;
+                // zero lifts the limit.
+                while (value != 0 && this.Count > value)
                 {
                     this.RemoveLast();
                 }
@@ -57,9 +58,8 @@ namespace Melvatia.Descrambler.Engine
         /// </summary>
         public override void Add(T item)
         {
-            // This runs before the new item is added, so the collection can grow to one more than
-            // the limit.
-            if (this.maxCapacity != 0 && this.Count > this.maxCapacity)
+            // This runs before the new item is added, so a full collection makes room for it.
+            if (this.maxCapacity != 0 && this.Count >= this.maxCapacity)
             {
                 this.RemoveLast();
             }

@@ -244,9 +244,9 @@ namespace Melvatia.Descrambler.Engine
         /// <returns></returns>
         public static Collection<string> RegexFilter(Collection<string> searchResults, string regexPattern)
         {
-            // The pattern is anchored at both ends, so it must match the whole word, not a part of
-            // it.
-            Regex regex = new Regex('^' + regexPattern + '$', RegexOptions.Compiled);
+            // The pattern is grouped and anchored at both ends, so it, each of its alternatives
+            // too, must match the whole word, not a part of it.
+            Regex regex = new Regex("^(?:" + regexPattern + ")$", RegexOptions.Compiled);
             Collection<string> regexResults = new Collection<string>();
 
             foreach (string result in searchResults)

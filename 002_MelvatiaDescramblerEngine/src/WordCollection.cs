@@ -208,7 +208,8 @@ namespace Melvatia.Descrambler.Engine
         {
             WordCollection wordCollection = new WordCollection();
             wordCollection.wordListFileName = this.wordListFileName;
-            // The GZip flag is not copied, so saving the copy always writes plain text.
+            // The GZip flag is copied, so saving the copy writes the format that was loaded.
+            wordCollection.isGZip = this.isGZip;
             wordCollection.dirty = this.dirty;
 
             foreach (Collection<string> subWordList in this)
