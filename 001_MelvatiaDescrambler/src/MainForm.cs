@@ -235,9 +235,6 @@ namespace Melvatia.Descrambler
 		
 		private void printToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// PrintPage resumes from this counter, so every print job must start it at zero.
-			this.currentPrintPageNumber = 0;
-			
 			if (this.printDialog.ShowDialog() == DialogResult.OK)
 			{
 				// Mono's Print Preview leaves its own controller on the document, which prints
@@ -257,9 +254,6 @@ namespace Melvatia.Descrambler
 		private void printPreviewToolStripMenuItem_Click(
 			object sender, EventArgs e)
 		{
-			// Preview runs the same PrintPage handler, so it also needs the counter reset.
-			this.currentPrintPageNumber = 0;
-			
 			this.printPreviewDialog.ShowDialog();
 		}
 		
@@ -362,7 +356,8 @@ namespace Melvatia.Descrambler
 		
 		private void printDocument_BeginPrint(object sender, PrintEventArgs e)
 		{
-			// Every print job, the preview window's Print button's too, starts at the first page.
+			// PrintPage resumes from this counter, so every print job (Print, Print Preview and the
+			// preview window's Print button) starts it at zero.
 			this.currentPrintPageNumber = 0;
 		}
 		
