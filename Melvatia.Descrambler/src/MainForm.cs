@@ -23,7 +23,7 @@ namespace Melvatia.Descrambler
 			// Required for Windows Form Designer support
 			this.InitializeComponent();
 		
-			this.Text = Application.ProductName;;
+			this.Text = Application.ProductName;
 			// The designer's starting size becomes the smallest size the user can shrink the
 			// window to.
 			this.MinimumSize = this.Size;
@@ -88,8 +88,7 @@ namespace Melvatia.Descrambler
 			this.Refresh();
 			this.PerformLayout();
 			
-			Stopwatch stopWatch = new Stopwatch();
-			stopWatch = Stopwatch.StartNew();		
+			Stopwatch stopWatch = Stopwatch.StartNew();		
 			
 			try
 			{
@@ -112,19 +111,19 @@ namespace Melvatia.Descrambler
 			{
 				MessageBox.Show(ex.Message, Application.ProductName,
 					MessageBoxButtons.OK, MessageBoxIcon.Error,
-					MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+					MessageBoxDefaultButton.Button1, 0);
 			}
 			catch (IOException ex)
 			{
 				MessageBox.Show(ex.Message, Application.ProductName,
 					MessageBoxButtons.OK, MessageBoxIcon.Error,
-					MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+					MessageBoxDefaultButton.Button1, 0);
 			}
 			catch (UnauthorizedAccessException ex)
 			{
 				MessageBox.Show(ex.Message, Application.ProductName,
 					MessageBoxButtons.OK, MessageBoxIcon.Error,
-					MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+					MessageBoxDefaultButton.Button1, 0);
 			}
 			finally
 			{
@@ -174,7 +173,7 @@ namespace Melvatia.Descrambler
 					Application.ProductName,
 					MessageBoxButtons.YesNoCancel,
 					MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
-					(MessageBoxOptions) 0);
+					0);
 				
 				if (result == DialogResult.Cancel)
 					return;
@@ -193,19 +192,19 @@ namespace Melvatia.Descrambler
 					{
 						MessageBox.Show(ex.Message, Application.ProductName,
 							MessageBoxButtons.OK, MessageBoxIcon.Error,
-							MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+							MessageBoxDefaultButton.Button1, 0);
 					}
                 	catch (IOException ex)
                 	{
                 		MessageBox.Show(ex.Message, Application.ProductName,
 							MessageBoxButtons.OK, MessageBoxIcon.Error,
-							MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+							MessageBoxDefaultButton.Button1, 0);
                 	}
                 	catch (UnauthorizedAccessException ex)
                 	{
                 		MessageBox.Show(ex.Message, Application.ProductName,
 							MessageBoxButtons.OK, MessageBoxIcon.Error,
-							MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+							MessageBoxDefaultButton.Button1, 0);
                 	}
                 
 					this.Cursor = Cursors.Default;
@@ -321,7 +320,7 @@ namespace Melvatia.Descrambler
 				Properties.Resources.UsingDescrambler,
 				Application.ProductName, MessageBoxButtons.OK,
 				MessageBoxIcon.Information,
-				MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+				MessageBoxDefaultButton.Button1, 0);
 		}
 				
 		private void forumToolStripMenuItem_Click(object sender, EventArgs e)
@@ -342,7 +341,7 @@ namespace Melvatia.Descrambler
 					Properties.Resources.VisitForum,
 					Application.ProductName, MessageBoxButtons.OK,
 					MessageBoxIcon.Error,
-					MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0);
+					MessageBoxDefaultButton.Button1, 0);
 			}
 		}
 
@@ -434,7 +433,7 @@ namespace Melvatia.Descrambler
 		{
 			// Tab index is used directly as a list index, so the worksheet list must stay in the
 			// same order as the tab pages.
-			this.currentWorksheetUserControl = this.worksheetTabControl.TabCount > 0 ? this.currentWorksheetUserControl = this.worksheetUserControlList[this.worksheetTabControl.SelectedIndex] : null;
+			this.currentWorksheetUserControl = this.worksheetTabControl.TabCount > 0 ? this.worksheetUserControlList[this.worksheetTabControl.SelectedIndex] : null;
 		}
 		
 		private void newTabToolStripMenuItem_Click(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace Melvatia.Descrambler
         public WordListEditorForm(WordCollection wordCollection) : this()
         {
             // Sublists are copied so edits leave the passed collection untouched.
-            wordList = new List<List<string>>(26);
+            wordList = new List<List<string>>(WordCollection.AlphabetCount);
             foreach (Collection<string> subList in wordCollection)
             {
                 wordList.Add(new List<string>(subList));
@@ -98,19 +98,19 @@ namespace Melvatia.Descrambler
 
         private void wordsListView_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
-            bool labelTaskedDeleted = false;
+            bool removeWord = false;
             if (string.IsNullOrEmpty(e.Label))
             {
                 // user deleted something
                 if (e.Item == (CurrentSubWordList.Count - 1) && CurrentSubWordList[CurrentSubWordList.Count - 1].Length == 0)
                 {
                     // user left a newly added word empty, thus cancelling the add
-                    labelTaskedDeleted = true;
+                    removeWord = true;
                 }
                 else if (e.Label != null && e.Label.Length == 0)
                 {
                     // user deleted an existing word                    
-                    labelTaskedDeleted = true;
+                    removeWord = true;
                     isDirty = true;
                 }
             }
@@ -122,7 +122,7 @@ namespace Melvatia.Descrambler
                 if (e.Item == (CurrentSubWordList.Count - 1))
                 {
                     // user input a bad new word, thus cancelling the add
-                    labelTaskedDeleted = true;
+                    removeWord = true;
                 }
             }
             else if (WordCollection.ValidateWord(e.Label))
@@ -142,11 +142,11 @@ namespace Melvatia.Descrambler
                 if (e.Item == (CurrentSubWordList.Count - 1))
                 {
                     // user input a bad new word, thus cancelling the add
-                    labelTaskedDeleted = true;
+                    removeWord = true;
                 }
             }
 
-            if (labelTaskedDeleted)
+            if (removeWord)
             {
                 // Shrink the virtual size along with the list, or RetrieveVirtualItem would index
                 // past the end.
