@@ -230,8 +230,7 @@ namespace Melvatia.Descrambler.Engine
         {
             char[] alphabetsArray = alphabets.ToCharArray();
             Array.Sort(alphabetsArray);
-            alphabets = new string(alphabetsArray);
-            return alphabets;
+            return new string(alphabetsArray);
         }
 
         #region Search Results Filter
