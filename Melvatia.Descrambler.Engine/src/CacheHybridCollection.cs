@@ -54,7 +54,7 @@ namespace Melvatia.Descrambler.Engine
         }
 
         /// <summary>
-        /// Adds an item, removing the last item when the cache is over its maximum capacity.
+        /// Adds an item, removing the last item first when the cache is full.
         /// </summary>
         public override void Add(T item)
         {
